@@ -11,7 +11,7 @@ namespace DradaVia.Utils
         public static long GetLong(string key, long defaultValue)
         {
             long value;
-            return long.TryParse(PlayerPrefs.GetString(key, ""), NumberStyles.Integer, CultureInfo.InvariantCulture, out value)
+            return long.TryParse(PlayerPrefs.GetString(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out value)
                 ? value
                 : defaultValue;
         }
