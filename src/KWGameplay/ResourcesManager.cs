@@ -83,8 +83,7 @@ namespace KWGameplay
 
         public bool CanAfford(string resourceId, long cost)
         {
-            var newValue = m_resourcesValues[resourceId];
-            return newValue >= cost;
+            return m_resourcesValues[resourceId] >= cost;
         }
     }
 }
